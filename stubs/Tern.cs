@@ -27,6 +27,8 @@ namespace CalvoTia.TE
 		public const int ITALIC = 1, BOLD = 2, ULINE = 4, STRIKE = 8, HIDDEN = 64;
 		// paragraph alignment (pfmt)
 		public const int CENTER = 1, RIGHT_JUSTIFY = 2, JUSTIFY = 3;
+		// field ids of a font: a hyperlink, a form field (drawn boxed)
+		public const int FIELD_HLINK = 1, FIELD_TEXTBOX = 2;
 	}
 
 	public class StrTerField
@@ -298,6 +300,16 @@ namespace CalvoTia.TE
 		{
 			HdrFtrPos = -1;
 			CurLine = line < 0 || line >= lines.Count ? lines.Count - 1 : line;
+			return true;
+		}
+
+		// empties the document
+		public bool TerClear()
+		{
+			lines.Clear();
+			TerAppendText("\u0015", 0, 0, false);
+			CurLine = 0;
+			modified = false;
 			return true;
 		}
 

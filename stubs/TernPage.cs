@@ -130,8 +130,6 @@ namespace CalvoTia.TE
 			FontStyle s = FontStyle.Regular;
 			if ((t.style & tc.BOLD) != 0) s |= FontStyle.Bold;
 			if ((t.style & tc.ITALIC) != 0) s |= FontStyle.Italic;
-			if ((t.style & tc.ULINE) != 0) s |= FontStyle.Underline;
-			if ((t.style & tc.STRIKE) != 0) s |= FontStyle.Strikeout;
 			float size = t.flow != 0 ? t.twips * 2 / 3f : t.twips;		// super- and subscript are smaller
 			return GdiFonts[id] = new Font(t.face, Math.Max(size, 20), s, GraphicsUnit.Pixel);
 		}
@@ -354,9 +352,15 @@ namespace CalvoTia.TE
 			Font f = GdiFont(font);
 			if (!t.back.IsEmpty)
 				using (Brush b = new SolidBrush(t.back)) g.FillRectangle(b, x, y - Ascent(font), Measure(s, font), f.GetHeight(MeasureGraphics));
+			int shift = t.flow == 2 ? t.twips / 3 : t.flow == 1 ? -t.twips / 4 : 0;
 			using (Brush b = new SolidBrush(c))
-				g.DrawString(s, f, b, x, y - Ascent(font) + (t.flow == 2 ? t.twips / 3 : t.flow == 1 ? -t.twips / 4 : 0), fmt);
-			if (t.FieldId > 0 && t.FieldId != 20)		// an input field is boxed
+				g.DrawString(s, f, b, x, y - Ascent(font) + shift, fmt);
+			using (Pen p = new Pen(c, Math.Max(15, t.twips / 16)))
+			{		// underline and strike-out lines
+				if ((t.style & tc.ULINE) != 0) g.DrawLine(p, x, y + shift + t.twips / 10, x + Measure(s, font), y + shift + t.twips / 10);
+				if ((t.style & tc.STRIKE) != 0) g.DrawLine(p, x, y + shift - t.twips / 4, x + Measure(s, font), y + shift - t.twips / 4);
+			}
+			if (t.FieldId == tc.FIELD_TEXTBOX)
 				using (Pen p = new Pen(Color.Gray, 15)) g.DrawRectangle(p, x, y - Ascent(font), Measure(s, font), f.GetHeight(MeasureGraphics));
 		}
 
