@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using CalvoTia.TE;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
+
 namespace CalvoTia.HT
 {
 	internal static class hc
