@@ -37,7 +37,7 @@ namespace CalvoTia.TE
 		public bool modified;
 		public int LinkStyle;
 		public Color LinkColor;
-		public int ParaCellId, ParaSpaceBetween, pfmt;
+		public int ParaCellId, ParaSpaceBetween, pfmt, ParaFlags;		// pfmt: the paragraph id, ParaFlags: its alignment
 	}
 
 	public partial class Tern : Control
@@ -164,7 +164,8 @@ namespace CalvoTia.TE
 			TPara p = paras[lines[line].para];
 			f.ParaCellId = lines[line].cell;
 			f.ParaSpaceBetween = p.between;
-			f.pfmt = p.pfmt;
+			f.pfmt = lines[line].para;
+			f.ParaFlags = p.pfmt;
 		}
 
 		public int TerGetLine(int line, ref string text, ref int[] pa)

@@ -367,12 +367,9 @@ namespace CalvoTia.TE
 		void DrawHdrFtr(Graphics g, string text, bool footer)
 		{
 			if (string.IsNullOrEmpty(text)) return;
-			TLine l = new TLine();
-			l.text.Append(text.Replace('\u0015', '\u000F'));
-			for (int i = 0; i < text.Length; i++) l.pa.Add(0);
 			List<TRow> rows = new List<TRow>();
 			List<TRun> floats = new List<TRun>();
-			foreach (string part in l.text.ToString().Split('\u000F'))
+			foreach (string part in text.TrimEnd('\u0015', '\u000F').Split('\u0015', '\u000F'))
 			{
 				TLine pl = new TLine();
 				pl.text.Append(part);

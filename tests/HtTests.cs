@@ -73,7 +73,7 @@ public class HtTests
 		Assert.Equal(Color.Red.ToArgb(), t.TerGetFontParam(Font(t, "big"), 2));
 		StrTerField f = new StrTerField();
 		t.GetTerFieldsAlt(ref f, 1);
-		Assert.Equal(tc.CENTER, f.pfmt);
+		Assert.Equal(tc.CENTER, f.ParaFlags);
 	}
 
 	[Fact]
@@ -198,7 +198,7 @@ public class HtTests
 	[Fact]
 	public void TableTextGoesIntoItsCells()
 	{
-		Tern t = Read("<table><caption>Cap</caption><tr><td>A1</td><td>B1</td></tr><tr><td>A2</td><td></td></tr></table><p>after</p>").tern;
+		Tern t = Read("<table><caption>Cap</caption><tr><td>A1</td><td>B1</td></tr><tr><td><p>A2</p></td><td></td></tr></table><p>after</p>").tern;
 		Assert.Equal(new[] { "Cap\u0015", "A1\u0015", "B1\u0015", "A2\u0015", "\u0015", "after\u0015" }, Lines(t));
 		StrTerField f = new StrTerField();
 		int[] cells = Enumerable.Range(0, 6).Select(i => { t.GetTerFieldsAlt(ref f, i); return f.ParaCellId; }).ToArray();
@@ -307,6 +307,6 @@ public class HtTests
 		Assert.Equal(tc.BOLD, back.tern.TerGetFontParam(Font(back.tern, "bold"), 21));
 		StrTerField f = new StrTerField();
 		back.tern.GetTerFieldsAlt(ref f, 1);
-		Assert.Equal(tc.CENTER, f.pfmt);
+		Assert.Equal(tc.CENTER, f.ParaFlags);
 	}
 }

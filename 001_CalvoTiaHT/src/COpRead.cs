@@ -423,10 +423,13 @@ namespace CalvoTia.HT
 			ClsHtmlTable ptab = GetTablePtr(html);
 			if (ptab == null || ptab.CellId == 0)
 				return;
-			ClsHtmlGroup g = CurGroup;
 			if (!html.ParaTextFound && !html.AnchorTextFound && !html.LineBreak)
+			{
+				In.DelLastBreak(html, '\u0015');		// the mark of the cell's last paragraph ends the cell
 				html.ParaTextFound = true;
-			EndPara(g);
+			}
+			EndPara(CurGroup);
+			html.LastBreakDeleted = false;
 			ptab.CellId = 0;
 		}
 

@@ -23,7 +23,7 @@ namespace CalvoTia.HT
 				if (!InPara)
 				{
 					tern.GetTerFieldsAlt(ref f, line);
-					int align = f.pfmt & JUSTIFY;
+					int align = f.ParaFlags & JUSTIFY;
 					sb.Append(align == CENTER ? "<p style=\"text-align:center\">" : align == RIGHT_JUSTIFY ? "<p style=\"text-align:right\">"
 						: align == JUSTIFY ? "<p style=\"text-align:justify\">" : "<p>");
 					InPara = true;

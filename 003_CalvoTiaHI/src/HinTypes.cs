@@ -49,7 +49,6 @@ namespace CalvoTia.HI
 		internal int BoundsLeft, BoundsTop, BoundsRight, BoundsBottom;
 		internal int xDest, yDest, cxDest, cyDest;
 		internal int dwRop;
-		internal int xSrc, ySrc;
 	}
 
 	[StructLayout(LayoutKind.Sequential)]
@@ -57,8 +56,6 @@ namespace CalvoTia.HI
 	{
 		internal int BoundsLeft, BoundsTop, BoundsRight, BoundsBottom;
 		internal int xDest, yDest, cxDest, cyDest;
-		internal int dwRop;
-		internal int xSrc, ySrc;
 	}
 
 	[StructLayout(LayoutKind.Sequential)]
