@@ -113,8 +113,8 @@ public class HtTests
 		Assert.Equal(tc.HIDDEN, t.TerGetFontParam(Font(t, "gone"), 21) & tc.HIDDEN);
 		Bitmap bm = t.TerPageBitmapHin(0, 1000, 96);
 		Assert.Equal(Color.Lime.ToArgb(), bm.GetPixel(2, 2).ToArgb());
-		Bitmap plain = Read("Seen").tern.TerPageBitmapHin(0, 1000, 96);
-		Assert.Equal(LeftmostDark(plain), LeftmostDark(bm));
+		Bitmap seen = Read("Seen").tern.TerPageBitmapHin(0, 1000, 96), hidden = Read("Seen <span style='display:none'>gone</span>").tern.TerPageBitmapHin(0, 1000, 96);
+		Assert.True(Enumerable.Range(0, 200).All(x => Enumerable.Range(60, 60).All(y => seen.GetPixel(x, y) == hidden.GetPixel(x, y))));
 		Assert.Contains(Enumerable.Range(90, 30).SelectMany(y => Enumerable.Range(90, 60).Select(x => bm.GetPixel(x, y))), c => c.B > 150 && c.R < 100 && c.G < 100);
 	}
 
