@@ -66,7 +66,7 @@ namespace CalvoTia.HT
 			int style = tern.TerGetFontParam(id, 21), color = tern.TerGetFontParam(id, 2);
 			StringBuilder sb = new StringBuilder();
 			if (tern.TerGetFontParam(id, 5) == FIELD_HLINK)
-				sb.Append("<a href=\"").Append(tern.TerGetFontFieldCode(id)).Append("\">");
+				sb.Append("<a href=\"").Append(Attr(tern.TerGetFontFieldCode(id))).Append("\">");
 			sb.Append("<span style=\"font-family:").Append(tern.TerGetFontFace(id)).Append(";font-size:").Append(tern.TerGetFontParam(id, 1) / 20f).Append("pt");
 			if (color != -1) sb.Append(";color:#").Append((color & 0xFFFFFF).ToString("x6"));
 			if (True(style & HIDDEN)) sb.Append(";display:none");
@@ -85,12 +85,17 @@ namespace CalvoTia.HT
 				+ (tern.TerGetFontParam(id, 5) == FIELD_HLINK ? "</a>" : "");
 		}
 
+		static string Attr(string s)
+		{
+			return s.Replace("&", "&amp;").Replace("\"", "&quot;");
+		}
+
 		string PictTag(int id)
 		{
 			string src = "", alt = "";
 			tern.TerPictLinkName(id, true, ref src);
 			tern.TerPictAltInfo(id, true, ref alt);
-			return "<img src=\"" + src + "\" alt=\"" + alt + "\" width=\"" + TwipsToScrX(tern.TerGetFontParam(id, 3))
+			return "<img src=\"" + Attr(src) + "\" alt=\"" + Attr(alt) + "\" width=\"" + TwipsToScrX(tern.TerGetFontParam(id, 3))
 				+ "\" height=\"" + TwipsToScrY(tern.TerGetFontParam(id, 4)) + "\">";
 		}
 	}
