@@ -356,7 +356,7 @@ namespace CalvoTia.TE
 		public int TerGetFlowFont(int id, int flow) { return Variant(id, f => f.flow = flow); }
 		public int TerGetLangFont(int id, int lang) { return Variant(id, f => f.lang = lang); }
 
-		// 1 size in twips, 2 text colour, 3 and 4 picture width and height in twips, 5 field id, 21 style
+		// 1 size in twips, 2 text colour (RGB), 3 and 4 picture width and height in twips, 5 field id, 21 style
 		public int TerGetFontParam(int id, int param)
 		{
 			if (id < 0 || id >= fonts.Count) return 0;
@@ -364,7 +364,7 @@ namespace CalvoTia.TE
 			switch (param)
 			{
 				case 1: return f.twips;
-				case 2: return f.color.IsEmpty ? -1 : f.color.ToArgb();
+				case 2: return f.color.IsEmpty ? -1 : f.color.ToArgb() & 0xFFFFFF;
 				case 3: return PictSize(f).Width;
 				case 4: return PictSize(f).Height;
 				case 5: return f.FieldId;
@@ -376,6 +376,7 @@ namespace CalvoTia.TE
 		public string TerGetFontFace(int id) { return fonts[id].face; }
 		public string TerGetFontFieldCode(int id) { return fonts[id].FieldCode; }
 		public bool TerIsPicture(int id) { return id >= 0 && id < fonts.Count && fonts[id].pict != null; }
+		public Image TerGetPictImage(int id) { return TerIsPicture(id) ? fonts[id].pict : null; }
 
 		// ----- pictures -----
 
@@ -522,6 +523,27 @@ namespace CalvoTia.TE
 		public int TerSetParaIdBorderSpace(int id, int left, int right, int top, int bot)
 		{
 			return ParaVariant(id, p => { p.PadLeft = left; p.PadRight = right; p.PadTop = top; p.PadBot = bot; });
+		}
+
+		// 1 left and 2 right indent in twips, 3 list level (0 for none), 4 1 in a numbered list
+		public int TerGetParaParam(int id, int param)
+		{
+			TPara p = paras[id];
+			TList l = lists[p.list];
+			switch (param)
+			{
+				case 1: return p.left;
+				case 2: return p.right;
+				case 3: return l == null ? 0 : l.level + 1;
+				case 4: return l != null && l.numbered ? 1 : 0;
+			}
+			return 0;
+		}
+
+		// 1 table, 2 row of a cell; 0 outside a table
+		public int TerGetCellParam(int cell, int param)
+		{
+			return cell > 0 && cell < cells.Count && param >= 1 && param <= 2 ? cells[cell][param - 1] : 0;
 		}
 
 		public int TerCreateListOrId(bool numbered)

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using CalvoTia.HT;
@@ -70,7 +71,7 @@ public class HtTests
 		Assert.Equal(tc.ULINE, t.TerGetFontParam(Font(t, "under"), 21));
 		Assert.Equal("Arial", t.TerGetFontFace(Font(t, "big")));
 		Assert.Equal(360, t.TerGetFontParam(Font(t, "big"), 1));
-		Assert.Equal(Color.Red.ToArgb(), t.TerGetFontParam(Font(t, "big"), 2));
+		Assert.Equal(Color.Red.ToArgb() & 0xFFFFFF, t.TerGetFontParam(Font(t, "big"), 2));
 		StrTerField f = new StrTerField();
 		t.GetTerFieldsAlt(ref f, 1);
 		Assert.Equal(tc.CENTER, f.ParaFlags);
@@ -99,7 +100,7 @@ public class HtTests
 		Assert.Equal(tc.FIELD_HLINK, t.TerGetFontParam(link, 5));
 		Assert.Equal("http://x.example/a", t.TerGetFontFieldCode(link));
 		Assert.Equal(tc.ULINE, t.TerGetFontParam(link, 21));
-		Assert.Equal(Color.Blue.ToArgb(), t.TerGetFontParam(link, 2));
+		Assert.Equal(Color.Blue.ToArgb() & 0xFFFFFF, t.TerGetFontParam(link, 2));
 		Assert.Equal(0, t.TerGetFontParam(Font(t, "Section"), 5));
 		StrTerField f = new StrTerField();
 		t.GetTerFields(ref f);
@@ -254,7 +255,7 @@ public class HtTests
 		Assert.True(htn.HtsReadFromTer(false, "", "<p><a href=x>link</a></p>", null));
 		int link = Font(t, "link");
 		Assert.Equal(tc.BOLD, t.TerGetFontParam(link, 21) & (tc.BOLD | tc.ULINE));
-		Assert.Equal(Color.Green.ToArgb(), t.TerGetFontParam(link, 2));
+		Assert.Equal(Color.Green.ToArgb() & 0xFFFFFF, t.TerGetFontParam(link, 2));
 		Assert.Equal(tc.ULINE, htn.LinkStyle);
 		StrTerField f = new StrTerField();
 		t.GetTerFields(ref f);
@@ -293,20 +294,69 @@ public class HtTests
 		Assert.False(htn.HtsRtfToHtmlEx(file, 0));
 	}
 
-	// T9
+	// T9: read, save and read back under a culture that writes 10,5
 	[Fact]
 	public void SavedHtmlReadsBackTheSame()
 	{
-		Htn htn = Read("<p>plain <b>bold</b> &amp; <i>more</i></p><p align=center>mid<br>next</p>");
+		string data = Convert.ToBase64String(File.ReadAllBytes(Png("blue.png", 40, 40)));
+		Htn htn = Read("<body bgcolor=#ffff00 text=#800000><p>plain <b>bold</b> &amp; <a href='http://example.org/page?a=1&amp;b=2'>link</a></p>"
+			+ "<p align=center>mid<br><span style='color:#ffffff'>white</span> <span style='font-size:10.5pt'>size</span></p>"
+			+ "<table><caption>Table Caption</caption><tr><td>A1</td><td>B1</td></tr><tr><td>A2</td><td></td></tr></table>"
+			+ "<ul><li>one<ol><li>two</li></ol></li></ul><blockquote>quoted</blockquote><p><img src='data:image/png;base64," + data + "'></p></body>");
 		string file = Path.Combine(Dir, "saved.htm"), html;
-		Assert.True(htn.HtsSave(0, file, out html));
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+		try { Assert.True(htn.HtsSave(0, file, out html)); }
+		finally { CultureInfo.CurrentCulture = culture; }
 		Assert.Equal(html, File.ReadAllText(file));
 		Htn back = new Htn(Htn.HtnTern());
 		Assert.True(back.HtsRead(0, file, "", null));
-		Assert.Equal(Lines(htn.tern), Lines(back.tern));
-		Assert.Equal(tc.BOLD, back.tern.TerGetFontParam(Font(back.tern, "bold"), 21));
+		Tern t = back.tern;
+		Assert.Equal(new[] { "plain bold & link\u0015", "mid\u000F", "white size\u0015", "Table Caption\u0015", "A1\u0015", "B1\u0015", "A2\u0015", "\u0015",
+			"one\u0015", "two\u0015", "quoted\u0015", "\u0018\u0015" }, Lines(t));
+		Assert.Equal(new[] { "0 0/0 0 0", "1 0/0 0 0", "1 0/0 0 0", "1 0/0 0 0", "0 1/0 0 0", "0 1/0 0 0", "0 1/1 0 0", "0 1/1 0 0",
+			"0 0/0 1 720", "0 0/0 4 1440", "0 0/0 0 720", "0 0/0 0 0" }, Paras(t));
+		Assert.Equal(Paras(htn.tern), Paras(t));
+		Assert.Equal("http://example.org/page?a=1&b=2", t.TerGetFontFieldCode(Font(t, "link")));
+		Assert.Equal(tc.BOLD, t.TerGetFontParam(Font(t, "bold"), 21));
+		Assert.Equal(0xFFFFFF, t.TerGetFontParam(Font(t, "white"), 2));
+		Assert.Equal(210, t.TerGetFontParam(Font(t, "size"), 1));
+		Assert.True(t.TerIsPicture(Font(t, "\u0018")));
+		Assert.Equal(new[] { Color.Yellow.ToArgb(), Color.Maroon.ToArgb() }, new[] { back.CurWinBkColor.ToArgb(), back.CurTextColor.ToArgb() });
+	}
+
+	// each line's alignment, table/row, list (level + 2 when numbered) and left indent
+	static string[] Paras(Tern t)
+	{
 		StrTerField f = new StrTerField();
-		back.tern.GetTerFieldsAlt(ref f, 1);
-		Assert.Equal(tc.CENTER, f.ParaFlags);
+		return Lines(t).Select((l, i) =>
+		{
+			t.GetTerFieldsAlt(ref f, i);
+			return f.ParaFlags + " " + t.TerGetCellParam(f.ParaCellId, 1) + "/" + t.TerGetCellParam(f.ParaCellId, 2) + " "
+				+ (t.TerGetParaParam(f.pfmt, 3) + 2 * t.TerGetParaParam(f.pfmt, 4)) + " " + t.TerGetParaParam(f.pfmt, 1);
+		}).ToArray();
+	}
+
+	// <base href> reaches CIn as a folder; a new read replaces the frames of the last one
+	[Fact]
+	public void BaseFolderAndFramesOfTheLastRead()
+	{
+		Directory.CreateDirectory(Path.Combine(Dir, "sub"));
+		File.Copy(Png("red.png", 60, 40), Path.Combine(Dir, "sub", "red.png"), true);
+		string file = Path.Combine(Dir, "base.htm");
+		foreach (string href in new[] { new Uri(Path.Combine(Dir, "sub") + "/").AbsoluteUri, "sub/" })
+		{
+			File.WriteAllText(file, "<base href='" + href + "'><img src='red.png' alt='lost'>");
+			Htn htn = new Htn(Htn.HtnTern());
+			Assert.True(htn.HtsRead(0, file, "", null));
+			Assert.Equal(new[] { "\u0018\u0015" }, Lines(htn.tern));
+		}
+		File.WriteAllText(Path.Combine(Dir, "one.htm"), "<p>One</p>");
+		File.WriteAllText(file, "<frameset rows='50%,*'><frame src='one.htm'><frame src='one.htm'></frameset>");
+		Tern t = Htn.HtnTern();
+		Htn frames = new Htn(t);
+		Assert.True(frames.HtsRead(0, file, "", null));
+		Assert.True(frames.HtsRead(0, file, "", null));
+		Assert.Equal(2, t.Controls.Count);
 	}
 }

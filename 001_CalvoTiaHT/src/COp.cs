@@ -35,6 +35,8 @@ namespace CalvoTia.HT
 			e.InField.Clear();
 			e.names.Clear();
 			e.frame = new ClsFrameSet();
+			while (tern.Controls.Count > 0)
+				tern.Controls[0].Dispose();		// frames of the last read
 			e.LinkBase = FromFile ? Path.GetDirectoryName(Path.GetFullPath(file)) : "";
 			return true;
 		}
@@ -159,7 +161,7 @@ namespace CalvoTia.HT
 				}
 				if (attr.Length > 0 && strcmpi(attr, name) == 0)
 				{
-					value = val;
+					value = Decode(val);
 					return true;
 				}
 				if (attr.Length == 0 && i < n) i++;

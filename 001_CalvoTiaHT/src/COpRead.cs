@@ -130,21 +130,7 @@ namespace CalvoTia.HT
 					else OpenTag(name, args);
 				}
 				else if (c == '&')
-				{
-					int semi = text.IndexOf(';', i);
-					string ent = semi > i && semi - i < 10 ? text.Substring(i + 1, semi - i - 1) : "";
-					char ch;
-					if (ent.StartsWith("#x") || ent.StartsWith("#X"))
-						ch = (char)HexStrToDec(ent.Substring(2), ent.Length - 2);
-					else if (ent.StartsWith("#"))
-						ch = (char)ToInt(ent.Substring(1));
-					else if (!Entities.TryGetValue(ent, out ch))
-						ent = "";
-					if (ent.Length == 0)
-						ch = '&';
-					AddChar(ch);
-					i += ent.Length == 0 ? 1 : ent.Length + 2;
-				}
+					AddChar(Entity(text, ref i));
 				else
 				{
 					AddChar(c);
@@ -154,6 +140,33 @@ namespace CalvoTia.HT
 			EndPara(CurGroup);
 			In.ImportHtmlData(2, html.group[0], null, null);
 			return true;
+		}
+
+		// the character of the entity at text[i], with i moved past it; '&' when it is none
+		char Entity(string text, ref int i)
+		{
+			int semi = text.IndexOf(';', i);
+			string ent = semi > i && semi - i < 10 ? text.Substring(i + 1, semi - i - 1) : "";
+			char ch;
+			if (ent.StartsWith("#x") || ent.StartsWith("#X"))
+				ch = (char)HexStrToDec(ent.Substring(2), ent.Length - 2);
+			else if (ent.StartsWith("#"))
+				ch = (char)ToInt(ent.Substring(1));
+			else if (!Entities.TryGetValue(ent, out ch))
+				ent = "";
+			if (ent.Length == 0)
+				ch = '&';
+			i += ent.Length == 0 ? 1 : ent.Length + 2;
+			return ch;
+		}
+
+		// an attribute value with its entities decoded
+		internal string Decode(string s)
+		{
+			StringBuilder sb = new StringBuilder(s.Length);
+			for (int i = 0; i < s.Length; )
+				sb.Append(s[i] == '&' ? Entity(s, ref i) : s[i++]);
+			return sb.ToString();
 		}
 
 		// a character of text; white space collapses outside <pre>
@@ -176,7 +189,7 @@ namespace CalvoTia.HT
 				char last = html.OutBuf.Length > 0 ? html.OutBuf[html.OutBuf.Length - 1] : html.LastChar;
 				if (last == ' ' || last == '\u0015' || last == '\u000F' || last == '\0' || last == '\u000C')
 					return;
-				if (html.InTable && GetTablePtr(html).CellId == 0)
+				if (html.InTable && GetTablePtr(html).CellId == 0 && !GetTablePtr(html).SaveCaption)
 					return;		// between cells
 				c = ' ';
 			}
@@ -245,7 +258,9 @@ namespace CalvoTia.HT
 					html.LastChar = 'x';
 					return;
 				case "base":
-					if (ExtractHtmlAttrib(args, "href", out val)) e.LinkBase = val;
+					if (ExtractHtmlAttrib(args, "href", out val))		// a folder for CIn: file: URLs as paths, relative to the page's folder
+						e.LinkBase = val.StartsWith("file:", StringComparison.OrdinalIgnoreCase) ? new Uri(val).LocalPath
+							: val.Contains("://") ? val : Path.Combine(e.LinkBase, val);
 					return;
 				case "frameset":
 					if (ExtractHtmlAttrib(args, "cols", out val)) e.frame.cols = true;

@@ -102,10 +102,7 @@ namespace CalvoTia.HT
 
 		public bool HtsClearWindow()
 		{
-			names.Clear();
-			frame = new ClsFrameSet();
-			while (tern.Controls.Count > 0)
-				tern.Controls[0].Dispose();		// frames
+			In.HtsInit(false, null, null, null, 0);
 			return tern.TerClear();
 		}
 
