@@ -481,13 +481,6 @@ namespace CalvoTia.TE
 			return true;
 		}
 
-		public bool TerMemToFileBytes(string file, byte[] bytes)
-		{
-			if (bytes == null) return false;
-			File.WriteAllBytes(file, bytes);
-			return true;
-		}
-
 		public byte[] TerFileToMemBytes(string file, ref int size)
 		{
 			byte[] b = File.ReadAllBytes(file);

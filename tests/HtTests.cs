@@ -166,8 +166,10 @@ public class HtTests
 		string data = Convert.ToBase64String(File.ReadAllBytes(Png("blue.png", 40, 40)));
 		string file = Path.Combine(Dir, "pict.htm");
 		File.WriteAllText(file, "<p><img src='red.png' width=120><img src='data:image/png;base64," + data + "'><img src='none.png' alt='No pic'></p>");
+		File.Delete("test.png");
 		Htn htn = new Htn(Htn.HtnTern());
 		Assert.True(htn.HtsRead(0, file, "", null));
+		Assert.False(File.Exists("test.png"));		// the inline picture stays in memory
 		Tern t = htn.tern;
 		Assert.Equal("\u0018\u0018No pic\u0015", Lines(t)[0]);
 		int[] pict = { Font(t, "\u0018"), Font(t, "\u0018") + 1 };

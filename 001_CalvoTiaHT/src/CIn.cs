@@ -728,7 +728,7 @@ namespace CalvoTia.HT
 				{
 					if (strcmpi(e.TempString, "auto") != 0 && strcmpi(e.TempString, "initial") != 0)
 					{
-						int aw = SizeToTwips(e.TempString, true, true, ref PctX);
+						int aw = SizeToTwips(e.TempString, false, true, ref PctX);
 						if (aw == 0)
 							return true;
 						if (aw > 0)
@@ -750,7 +750,7 @@ namespace CalvoTia.HT
 				{
 					if (strcmpi(e.TempString, "auto") != 0)
 					{
-						int aw = SizeToTwips(e.TempString, true, true, ref PctX);
+						int aw = SizeToTwips(e.TempString, false, true, ref PctX);
 						if (aw > 0)
 							MaxHeight = TwipsToScrY(aw);
 					}
@@ -791,9 +791,6 @@ namespace CalvoTia.HT
 					int nXlated;
 					byte[] bXlated = XlateSpecChar(html, html.pBase64, html.Base64Len, out nXlated);
 					bits = DecodeBase64(html, bXlated, nXlated, out BitsLen);
-
-					// Temporarily dump image to disk.
-					tern.TerMemToFileBytes("test.png", bits);
 
 					if (Diagnose)
 						DbPrintf("iht, data:imaeg, len: ", html.pBase64.Length, html.Base64Len, nXlated, "image len: ", bits == null ? 0 : bits.Length);

@@ -333,7 +333,7 @@ public int HisLoadFile(string InputFile)
 
 	InFile=ParamStr1;
 
-    if(FileOpened) CloseFile();
+    if(FileOpened || tern!=null) CloseFile();
 
     // if it begins with www we need to add http://  to the beginning.  
 
@@ -400,7 +400,7 @@ public void HisLoadBuffer2()
 
     InData=ParamStr1;
 
-    if(FileOpened) CloseFile();
+    if(FileOpened || tern!=null) CloseFile();
 
     if(InData.Length<5)
         TypeStr1=InData;
@@ -950,7 +950,7 @@ private static bool OurPrintf(object msg, bool LogIt)
 						{	if(str1[k]<' ')
 								break;
 						}
-					if(k<32)
+					if(k<len)
 						cr_ok=true;
 
 					if(!cr_ok)
@@ -1737,7 +1737,7 @@ internal int AddBandImages(int page, bool debug)
 
 	for(i=0;i<pPage[page].bands;i++)
 	{	
-		if((pPage[page].FirstBand+i)>BandCount)
+		if((pPage[page].FirstBand+i)>=BandCount)
 			break;
 
 		CurBand=pPage[page].FirstBand+i;
@@ -2050,7 +2050,7 @@ bool RenderBand(int band, int page, int PageBand, bool debug)
 
 	Win32.SelectObject(MemDC, MemObj);
 	Win32.DeleteObject(bitmap);
-	Win32.DeleteObject(MemDC);
+	Win32.DeleteDC(MemDC);
 
 	pPage[page].BitmapMethod=true;
 	}				// !done_dq
@@ -2105,7 +2105,7 @@ internal bool ExamineBand(IntPtr hMeta, bool debug)
   	metafile.Dispose();			// must be AFTER graphics.dispose()
 	Win32.SelectObject(hPlayDC, MemObjectOrig);
 	Win32.DeleteObject(MemBitmap);
-	Win32.DeleteObject(hPlayDC);
+	Win32.DeleteDC(hPlayDC);
 
 return(true);
 }
@@ -2821,7 +2821,7 @@ private int GetIEVersion()
 
 	if(version==0)
 	{	try
-		{	rkey=Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Internet Explorer\\Version Vector", true);
+		{	rkey=Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Internet Explorer\\Version Vector");
 			if(rkey!=null)
 			{	str=(string)rkey.GetValue("IE");
 				pos=str.IndexOf(".");
@@ -2838,7 +2838,7 @@ private int GetIEVersion()
 	if(version==0)
 	{	os=Environment.OSVersion;
 		Version rev=os.Version;
-		if(rev.Major>=6 && rev.Minor>=1)		// IE9 on Win7
+		if(rev.Major>6 || (rev.Major==6 && rev.Minor>=1))		// IE9 on Win7
 			version=9;
 		else
 			version=8;
@@ -3155,6 +3155,8 @@ internal const int  SM_CXSCREEN				=0,
     internal static extern IntPtr  CreateCompatibleBitmap(IntPtr hdc, int width, int height);
     [DllImport("gdi32.dll", CharSet=CharSet.Unicode)]
 	internal static extern bool DeleteObject(IntPtr hgdiObj);
+    [DllImport("gdi32.dll", CharSet=CharSet.Unicode)]
+	internal static extern bool DeleteDC(IntPtr hDC);
 
 	[DllImport("gdi32.dll", CharSet=CharSet.Unicode)]
 	internal static extern uint GetTextAlign(IntPtr hDC);
