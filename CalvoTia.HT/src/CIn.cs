@@ -257,7 +257,7 @@ namespace CalvoTia.HT
 
 			font = group.font;		// font table is group's font table
 			if (group.HiddenTblRow)		// hide text which is in a row with an attribute of display:none
-				group.style |= 64;
+				group.style |= HIDDEN;
 
 			save = RetrieveFont2(font, group.style, group.TextColor, group.TextBkColor,
 				group.InAnchor, group.FontSize, Fpt, group.FontFace, charset,
@@ -288,7 +288,7 @@ namespace CalvoTia.HT
 			// found text in thos group
 			html.group[group.ListGroupIndex].ListTextWritten = true;
 
-			if (group.ListId != 0 && True(group.AuxFlags & 8192))
+			if (group.ListId != 0 && True(group.AuxFlags & LIST_PARA))
 			{
 				bool wl = (group.ListType == OL);      // 2 is OL
 																							 // control numbering by inserting blank line
@@ -306,7 +306,7 @@ namespace CalvoTia.HT
 
 			Indent = GetFinalIndent(html, level, out FirstIndent, out CompRightIndent);
 
-			if (group.font == 9 && html.InTable)
+			if (group.font == PRE_FONT && html.InTable)
 				Indent -= 520;		// hard code, removes indentation for <pre>
 			if (Indent < 0) Indent = 0;
 
@@ -531,8 +531,8 @@ namespace CalvoTia.HT
 				TextLine = new string(cc);
 
 				// if old character was italic turn it off on replacement
-				if (True(fpa & 1))
-					Pa[LineLen - 1] = tern.TerSetFontStyle(Pa[LineLen - 1], 1, false);
+				if (True(fpa & ITALIC))
+					Pa[LineLen - 1] = tern.TerSetFontStyle(Pa[LineLen - 1], ITALIC, false);
 				tern.TerSetLine(LineNum, TextLine, Pa);
 				html.LastPfmt = f.pfmt;		// TerGetFormat has swapped
 			}
@@ -641,7 +641,7 @@ namespace CalvoTia.HT
 
 			bool Diagnose = true;
 
-			if (True(group.style & 64))
+			if (True(group.style & HIDDEN))
 				return true;		// text was hidden, we should be too
 
 			html = group.html;
@@ -674,7 +674,7 @@ namespace CalvoTia.HT
 				if (Tw > 0)
 					Tw = TwipsToScrX(Tw);
 			}
-			else if (True(group.StyPropUsed & 131072))
+			else if (True(group.StyPropUsed & STY_WIDTH))
 			{
 				Tw = group.sty.width;
 				if (Tw > 0)
@@ -687,7 +687,7 @@ namespace CalvoTia.HT
 				if (Th > 0)
 					Th = TwipsToScrX(Th);
 			}
-			else if (True(group.StyPropUsed & 262144))
+			else if (True(group.StyPropUsed & STY_HEIGHT))
 			{
 				Th = group.sty.height;
 				if (Th > 0)
@@ -917,8 +917,8 @@ namespace CalvoTia.HT
 						tern.TerPictLinkName(PictId, false, ref FileName);
 				}
 
-				if (True(group.style & 64))
-					tern.TerSetFontStyle(PictId, 64, true);		// 1/22/07 for table pix
+				if (True(group.style & HIDDEN))
+					tern.TerSetFontStyle(PictId, HIDDEN, true);		// 1/22/07 for table pix
 
 				if (FloatLeft)
 				{
@@ -958,7 +958,7 @@ namespace CalvoTia.HT
 					side |= 16384;
 				}
 
-				if (html.CurField >= 0 && e.InField[html.CurField].type == 8)  // input type=image?
+				if (html.CurField >= 0 && e.InField[html.CurField].type == FIELD_IMAGE)  // input type=image?
 					color = 2 + html.CurField;
 
 				tern.TerSetPictInfo(PictId, side, align, color);
