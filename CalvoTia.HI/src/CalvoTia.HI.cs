@@ -108,7 +108,7 @@ int ScrResX=0, ScrResY=0, PrtResX=0, PrtResY=0;
 float PhyScrResX=0, PhyScrResY=0;
 
 int BandHeight, BandsPerPage;
-int Docidth, DocHeight;
+int DocWidth, DocHeight;
 
 System.Windows.Forms.WebBrowser wb=null;
 System.Windows.Forms.HtmlDocument doc=null;
@@ -390,7 +390,6 @@ public void HisLoadBuffer2()
 {
     ResultInt=0;
 
-    string TypeStr1;
     string InData;
 
     bool RunTime;                // force an error if not in run-time condition
@@ -401,11 +400,6 @@ public void HisLoadBuffer2()
     InData=ParamStr1;
 
     if(FileOpened || tern!=null) CloseFile();
-
-    if(InData.Length<5)
-        TypeStr1=InData;
-    else
-        TypeStr1=InData.Substring(0, 5);
 
     if(InitConversion()==false)
         return;
@@ -642,7 +636,7 @@ public bool HisSetPageMargin(int left, int right, int top, int bot)
 
 public bool HisWriteToFile(string file, string PdfString)
 {
-    bool Error=false;
+    bool Written=false;
     byte[] cp;
     int i;
 	int size=PdfString.Length;
@@ -660,7 +654,7 @@ public bool HisWriteToFile(string file, string PdfString)
         if((bw=new BinaryWriter(fs))!=null)
             {   bw.Write(cp);
                 bw.Close();
-                Error=true;
+                Written=true;
             }
     }
     catch(Exception)
@@ -668,12 +662,12 @@ public bool HisWriteToFile(string file, string PdfString)
         
     }
 
-    return(Error);
+    return(Written);
 } 
 
 public bool HisWriteToFile(string file, byte[] bytes)
 {
-    bool Error=false;
+    bool Written=false;
     
     BinaryWriter bw=null;
     
@@ -683,7 +677,7 @@ public bool HisWriteToFile(string file, byte[] bytes)
     if((bw=new BinaryWriter(fs))!=null)
         {   bw.Write(bytes);
             bw.Close();
-            Error=true;
+            Written=true;
         }
     }
     catch(Exception)
@@ -691,7 +685,7 @@ public bool HisWriteToFile(string file, byte[] bytes)
         
     }
 
-    return(Error);
+    return(Written);
 } 
 
 
@@ -911,7 +905,7 @@ public static bool StcPrintf(params object[] msg)
 private static bool OurPrintf(object msg, bool LogIt)
 {   string str1;
 	IntPtr DbWindow;
-    string AppName = "c:\\temp\\hin.log";
+    string LogFile = "c:\\temp\\hin.log";
 
 	str1=msg.ToString();
 
@@ -919,7 +913,7 @@ private static bool OurPrintf(object msg, bool LogIt)
 		{
         StreamWriter fs=null;
         try
-        {fs=new StreamWriter(AppName,true,Encoding.ASCII);}
+        {fs=new StreamWriter(LogFile,true,Encoding.ASCII);}
         catch(Exception)
         {return(false);}
         
@@ -935,13 +929,12 @@ private static bool OurPrintf(object msg, bool LogIt)
 		}
 	else
 		{
-		DbWindow=(IntPtr)0;
 		DbWindow=Win32.FindWindow("DBWin", null);
       
-		if(DbWindow!=(IntPtr)0)
+		if(DbWindow!=IntPtr.Zero)
 			{ DbWindow=Win32.GetWindow(DbWindow, Win32.GW_CHILD);
 
-				if(DbWindow!=(IntPtr)0)
+				if(DbWindow!=IntPtr.Zero)
 				{   bool cr_ok;
 					int len=str1.Length;
 					int k;
@@ -956,14 +949,14 @@ private static bool OurPrintf(object msg, bool LogIt)
 					if(!cr_ok)
 						str1+="\r\n";
 					Win32.SendMessage(DbWindow, Win32.EM_SETSEL, (IntPtr)0x7FFF, (IntPtr)0x7FFF);
-					Win32.SendMessage(DbWindow, Win32.EM_REPLACESEL, (IntPtr)0, str1);
-					Win32.SendMessage(DbWindow, Win32.EM_SCROLLCARET, (IntPtr)0, (IntPtr)0);
+					Win32.SendMessage(DbWindow, Win32.EM_REPLACESEL, IntPtr.Zero, str1);
+					Win32.SendMessage(DbWindow, Win32.EM_SCROLLCARET, IntPtr.Zero, IntPtr.Zero);
 
 					if(!cr_ok)
 						{   str1="\r\n";
 							Win32.SendMessage(DbWindow, Win32.EM_SETSEL, (IntPtr)0x7FFF, (IntPtr)0x7FFF);
-							Win32.SendMessage(DbWindow, Win32.EM_REPLACESEL, (IntPtr)0, str1);
-							Win32.SendMessage(DbWindow, Win32.EM_SCROLLCARET, (IntPtr)0, (IntPtr)0);
+							Win32.SendMessage(DbWindow, Win32.EM_REPLACESEL, IntPtr.Zero, str1);
+							Win32.SendMessage(DbWindow, Win32.EM_SCROLLCARET, IntPtr.Zero, IntPtr.Zero);
 						}
 					return(true);
 				}
@@ -1566,7 +1559,7 @@ string WebLoadBuffer(string InData)
 }
 
 bool WebLoadFile(string InFile)
-{   bool Error=false;
+{   bool Loaded=false;
 	bool debug=false;
 
 	InitVars();
@@ -1584,10 +1577,10 @@ bool WebLoadFile(string InFile)
 	wb.ScriptErrorsSuppressed=true;
 	wb.SetBounds(0, 0, rect.right, rect.bottom);
 
-    Error=WebLoadHtmlFile(InFile, debug);
+    Loaded=WebLoadHtmlFile(InFile, debug);
 	if(wb!=null)
 		wb.Dispose();
-    if(Error)
+    if(Loaded)
     {   if(PropShrinkToFit)
             {   tern.TerRepaginate(true);
                 tern.TerShrinkPageToFit(true);
@@ -1597,12 +1590,12 @@ bool WebLoadFile(string InFile)
     }
 
 	tern.TerSetModify(false);
-    return(Error);
+    return(Loaded);
 }
 
 
 bool WebLoadHtmlFile(string InFile, bool debug)
-{   bool Error=false;
+{   bool Loaded=false;
 	int i, j;
 	int k, l, m;
 
@@ -1614,25 +1607,25 @@ bool WebLoadHtmlFile(string InFile, bool debug)
     doc=(System.Windows.Forms.HtmlDocument)wb.Document;
     if(doc==null)
     {   PrintError(MSG_WEB, "Document property failed", "WebLoadHtmlFile");
-        return(Error);
+        return(Loaded);
     }
 
     pDoc=(SSMSHTML.IHTMLDocument2)doc.DomDocument;
     if(pDoc==null)
     {   PrintError(MSG_WEB, "DomDocument property failed", "WebLoadHtmlFile");
-        return(Error);
+        return(Loaded);
     }
 
-    pDocBody=(SSMSHTML.IHTMLElement)pDoc.body;
+    pDocBody=pDoc.body;
     if(pDocBody==null)
     {   PrintError(MSG_WEB, "pDocBody failed", "WebLoadHtmlFile");
-        return(Error);
+        return(Loaded);
     }
 
 	pHtmlBody=(SSMSHTML.IHTMLBodyElement)pDocBody;
 
     if((pRenderEle2=GetRenderElement()) ==null)
-        return(Error);
+        return(Loaded);
 
     SetBandInfo(InFile, debug);
 
@@ -1673,9 +1666,9 @@ bool WebLoadHtmlFile(string InFile, bool debug)
 		}
 	}
 
-    Error=AddPageImages(debug);
+    Loaded=AddPageImages(debug);
 
-    return(Error);
+    return(Loaded);
 }
 
 internal bool AddPageImages(bool debug)
@@ -1691,7 +1684,7 @@ internal bool AddPageImages(bool debug)
 	}
 
 	for(Page=0;Page<PageCount;Page++)
-	{	int ParaHi=AddBandImages(Page, debug);
+	{	AddBandImages(Page, debug);
 
 		if(Page<PageCount-1)
 		{	if(FastMethod)
@@ -1756,10 +1749,10 @@ internal int AddBandImages(int page, bool debug)
             try {
 				if(System.IntPtr.Size==8)
 					Ok=Win64.HiseFilter(MetaFile, final, pBand[CurBand].pBandRecY, 
-                 (int)pBand[CurBand].pBandRecY.Length, BrWidth, HExtra, pBand[CurBand].height, pBand[CurBand].BotStripHeight, debug);
+                 pBand[CurBand].pBandRecY.Length, BrWidth, HExtra, pBand[CurBand].height, pBand[CurBand].BotStripHeight, debug);
 				else
 					Ok=Win32.HiseFilter(MetaFile, final, pBand[CurBand].pBandRecY, 
-                 (int)pBand[CurBand].pBandRecY.Length, BrWidth, HExtra, pBand[CurBand].height, pBand[CurBand].BotStripHeight, debug);
+                 pBand[CurBand].pBandRecY.Length, BrWidth, HExtra, pBand[CurBand].height, pBand[CurBand].BotStripHeight, debug);
                 if(Ok)
                 {   try {
 						if(!debug)
@@ -1799,7 +1792,7 @@ internal int AddBandImages(int page, bool debug)
 				TotalHeight+=PictHt;
 				tern.TerSetPictSize(FakeHdl, -PictWd, -PictHt);
 				tly=Top + ScrToTwipsY(HeightTaken);
-				int retcd=tern.TerSetPictFrame2(FakeHdl, 3, Lft, tly, true);
+				tern.TerSetPictFrame2(FakeHdl, 3, Lft, tly, true);
 		}
 if(debug==false)
 	File.Delete(MetaFile);
@@ -1814,7 +1807,7 @@ unsafe bool PrintBandLines(int band, int y, int left, int top, int width, int he
 	Pen currPen;
 
 	Rectangle rect=new Rectangle(); rect.Y=0; rect.X=0; rect.Width=BrWidth; rect.Height=pBand[band].height;
-	IntPtr ScreenDC=Win32.GetDC((IntPtr)0);
+	IntPtr ScreenDC=Win32.GetDC(IntPtr.Zero);
 	Metafile met=new Metafile(ScreenDC, rect, MetafileFrameUnit.Pixel, EmfType.EmfOnly);
 	Graphics graphics=Graphics.FromImage(met);
 
@@ -1834,7 +1827,7 @@ unsafe bool PrintBandLines(int band, int y, int left, int top, int width, int he
 	currPen.Dispose();
 
 	graphics.Dispose();
-	Win32.ReleaseDC((IntPtr)0, ScreenDC);
+	Win32.ReleaseDC(IntPtr.Zero, ScreenDC);
 
 	met.Dispose();
 
@@ -1907,7 +1900,6 @@ bool RenderBand(int band, int page, int PageBand, bool debug)
 	Win32.RECT rect;
 	string PictFile;
 	int y, y2, ht;
-    int  hr;
 	IHTMLElementRender pRender=null;
 	int OldBrHeight;
 
@@ -1955,7 +1947,7 @@ bool RenderBand(int band, int page, int PageBand, bool debug)
     if(pRender==null)
         return(PrintError(MSG_WEB, "pRender failed", "RenderBand"));
 
-	hdc=Win32.GetDC((IntPtr)0);
+	hdc=Win32.GetDC(IntPtr.Zero);
 	rect.top=rect.left=0;
 	rect.right=(int)(BrWidth*2540/PhyScrResX);
 	rect.bottom=(int)(CurBandHeight*2540/PhyScrResY);
@@ -1969,8 +1961,8 @@ bool RenderBand(int band, int page, int PageBand, bool debug)
     {   
     }
 
-    IntPtr cpstr;
-    cpstr=Win32.CreateEnhMetaFile(hdc, PictFile, ref rect, "");
+    IntPtr MetaDC;
+    MetaDC=Win32.CreateEnhMetaFile(hdc, PictFile, ref rect, "");
 
 	bool done_dq;
 	done_dq=false;
@@ -1978,8 +1970,7 @@ bool RenderBand(int band, int page, int PageBand, bool debug)
 	if(IEVersion<9)
 	{
 		try
-		{	hr=0;
-			if(hr==pRender.DrawToDC(cpstr))
+		{	if(pRender.DrawToDC(MetaDC)==0)
 				done_dq=true;
 		}
 		catch(Exception e)					
@@ -2013,9 +2004,8 @@ bool RenderBand(int band, int page, int PageBand, bool debug)
 			rect1.bottom=BrHeight;
 			rect2=rect1;
 			try
-			{		hr=0;
-				if(hr==pViewObject.Draw((uint)Win32.DVASPECT_CONTENT, -1, (IntPtr)0 , (IntPtr)0 , hdc , cpstr, 
-					ref rect1,  ref rect2, (IntPtr)0 , 0 ))
+			{	if(pViewObject.Draw((uint)Win32.DVASPECT_CONTENT, -1, IntPtr.Zero , IntPtr.Zero , hdc , MetaDC, 
+					ref rect1,  ref rect2, IntPtr.Zero , 0 )==0)
 					done_dq=true;
 			}
 			catch(Exception e)									
@@ -2046,7 +2036,7 @@ bool RenderBand(int band, int page, int PageBand, bool debug)
 	IntPtr ChildOfBrowser=Win32.GetWindow(wb.Handle, Win32.GW_CHILD);
 
     Win32.SendMessage(ChildOfBrowser, Win32.WM_PRINT, MemDC, (IntPtr)(Win32.PRF_CLIENT+Win32.PRF_OWNED));
-	Win32.BitBlt(cpstr, 0, 0, BrWidth, CurBandHeight, MemDC , 0, 0, Win32.SRCCOPY);
+	Win32.BitBlt(MetaDC, 0, 0, BrWidth, CurBandHeight, MemDC , 0, 0, Win32.SRCCOPY);
 
 	Win32.SelectObject(MemDC, MemObj);
 	Win32.DeleteObject(bitmap);
@@ -2055,8 +2045,8 @@ bool RenderBand(int band, int page, int PageBand, bool debug)
 	pPage[page].BitmapMethod=true;
 	}				// !done_dq
 
-	Win32.ReleaseDC((IntPtr)0, hdc);
-	emf=Win32.CloseEnhMetaFile(cpstr);
+	Win32.ReleaseDC(IntPtr.Zero, hdc);
+	emf=Win32.CloseEnhMetaFile(MetaDC);
 
 	pBand[band].y=y;
 	pBand[band].height=CurBandHeight;
@@ -2086,11 +2076,11 @@ internal bool ExamineBand(IntPtr hMeta, bool debug)
 	IntPtr ScreenDC;
 	Graphics graphics=null;
 
-	ScreenDC=Win32.GetDC((IntPtr)0);
+	ScreenDC=Win32.GetDC(IntPtr.Zero);
 	hPlayDC=Win32.CreateCompatibleDC(ScreenDC);
 	IntPtr MemBitmap=Win32.CreateCompatibleBitmap(ScreenDC, BrWidth, CurBandHeight);
 	IntPtr MemObjectOrig=Win32.SelectObject(hPlayDC, MemBitmap);
-	Win32.ReleaseDC((IntPtr)0, ScreenDC);
+	Win32.ReleaseDC(IntPtr.Zero, ScreenDC);
 
 	graphics=Graphics.FromHdc(hPlayDC);
 
@@ -2157,8 +2147,7 @@ internal bool EnhMetafileProc(EmfPlusRecordType type, int flags, int DataSize, I
 
 bool DoExtTextOut(EmfPlusRecordType type, int DataSize, IntPtr pData)
 {
-	StrExtTextOut sp=new StrExtTextOut();
-	sp=(StrExtTextOut)System.Runtime.InteropServices.Marshal.PtrToStructure(pData, typeof(StrExtTextOut));
+	StrExtTextOut sp=(StrExtTextOut)System.Runtime.InteropServices.Marshal.PtrToStructure(pData, typeof(StrExtTextOut));
 
     int y;
 	int tm1;
@@ -2207,8 +2196,7 @@ bool DoPolygon16(EmfPlusRecordType type, int DataSize, IntPtr pData)
 {
 	int i;
 	int count;
-	StrPolygon16 pt=new StrPolygon16();
-	pt=(StrPolygon16)System.Runtime.InteropServices.Marshal.PtrToStructure(pData, typeof(StrPolygon16));
+	StrPolygon16 pt=(StrPolygon16)System.Runtime.InteropServices.Marshal.PtrToStructure(pData, typeof(StrPolygon16));
 	count=pt.count;
 	int n=System.Runtime.InteropServices.Marshal.SizeOf(pt);
 
@@ -2216,8 +2204,8 @@ bool DoPolygon16(EmfPlusRecordType type, int DataSize, IntPtr pData)
 	{
 	short x;
 	x=System.Runtime.InteropServices.Marshal.ReadInt16(pData, n);
-	n+=System.Runtime.InteropServices.Marshal.SizeOf(System.Type.GetType("System.Int16"));
-	n+=System.Runtime.InteropServices.Marshal.SizeOf(System.Type.GetType("System.Int16"));
+	n+=sizeof(short);
+	n+=sizeof(short);
 	if(x>BrWidth && x <= BrWidth+HExtra*3/2)
 		return(false);
 	}
@@ -2228,8 +2216,7 @@ bool DoBitBlt(EmfPlusRecordType type, int flags, int DataSize, IntPtr pData)
 {
 int y;
 
-	StrBitBlt sp=new StrBitBlt();
-	sp=(StrBitBlt)System.Runtime.InteropServices.Marshal.PtrToStructure(pData, typeof(StrBitBlt));
+	StrBitBlt sp=(StrBitBlt)System.Runtime.InteropServices.Marshal.PtrToStructure(pData, typeof(StrBitBlt));
 
 	if(sp.dwRop==Win32.SRCCOPY)
 	{	if(sp.xDest>=BrWidth && sp.cxDest<HExtra)			// Dont want to render iviewobject/playrecord bmp making lines
@@ -2247,8 +2234,7 @@ bool DoStretchBlt(EmfPlusRecordType type, int flags, int DataSize, IntPtr pData)
 {
 int y;
 
-	StrStretchBlt sp=new StrStretchBlt();
-	sp=(StrStretchBlt)System.Runtime.InteropServices.Marshal.PtrToStructure(pData, typeof(StrStretchBlt));
+	StrStretchBlt sp=(StrStretchBlt)System.Runtime.InteropServices.Marshal.PtrToStructure(pData, typeof(StrStretchBlt));
 
 	y=sp.yDest;
     if(!InPrinting && sp.cyDest<=PropPictHeightCutoff)
@@ -2262,8 +2248,7 @@ bool DoAlphaBlend(EmfPlusRecordType type, int flags, int DataSize, IntPtr pData)
 {
 int y;
 
-	StrAlphaBlend sp=new StrAlphaBlend();
-	sp=(StrAlphaBlend)System.Runtime.InteropServices.Marshal.PtrToStructure(pData, typeof(StrAlphaBlend));
+	StrAlphaBlend sp=(StrAlphaBlend)System.Runtime.InteropServices.Marshal.PtrToStructure(pData, typeof(StrAlphaBlend));
 
 	y=sp.yDest;
     if(!InPrinting && sp.cyDest<=PropPictHeightCutoff)
@@ -2276,8 +2261,7 @@ bool DoStretchDIBits(EmfPlusRecordType type, int flags, int DataSize, IntPtr pDa
 {
 int y;
 
-	StrStretchDIBits sp=new StrStretchDIBits();
-	sp=(StrStretchDIBits)System.Runtime.InteropServices.Marshal.PtrToStructure(pData, typeof(StrStretchDIBits));
+	StrStretchDIBits sp=(StrStretchDIBits)System.Runtime.InteropServices.Marshal.PtrToStructure(pData, typeof(StrStretchDIBits));
 
 	y=sp.yDest;
     if(!InPrinting && sp.cyDest<=PropPictHeightCutoff)
@@ -2290,8 +2274,7 @@ bool DoMaskBlt(EmfPlusRecordType type, int flags, int DataSize, IntPtr pData)
 {
 int y;
 
-	StrMaskBlt sp=new StrMaskBlt();
-	sp=(StrMaskBlt)System.Runtime.InteropServices.Marshal.PtrToStructure(pData, typeof(StrMaskBlt));
+	StrMaskBlt sp=(StrMaskBlt)System.Runtime.InteropServices.Marshal.PtrToStructure(pData, typeof(StrMaskBlt));
 
 	y=sp.yDest;
     if(!InPrinting && sp.cyDest<=PropPictHeightCutoff)
@@ -2303,7 +2286,7 @@ int y;
 internal bool CheckMetaRec(IntPtr hDC, int BegY, int EndY)
 {
     // this routine determines if a record on a band should be rendered on the next band
-	Win32.OP_POINT[]  pt=new Win32.OP_POINT[2];	
+	Win32.POINT[]  pt=new Win32.POINT[2];	
 
 	pt[0].x=pt[1].x=0;
 	pt[0].y=BegY;
@@ -2353,7 +2336,7 @@ internal bool CheckMetaRec(IntPtr hDC, int BegY, int EndY)
 	return(true);
 }
 #endregion
-#region MyRegion
+#region Band file names
 
 
 internal bool MakeBandFileName(int page, int band, out string pPictFile)
@@ -2391,7 +2374,7 @@ internal bool MakeFinalBandFileName(int page, int band, out string pPictFile)
     return(true);
 }
 #endregion
-#region MyRegion+8
+#region Band layout
 
 
 internal bool MakePageFileName(int page, out string pPictFile)
@@ -2415,7 +2398,7 @@ internal bool MakePageFileName(int page, out string pPictFile)
 internal bool SetBandInfo(string InFile, bool debug)
 {	
 	int k;
-int At, i;
+int ScrollWidth, i;
 int j;
 
 	i=0;
@@ -2433,8 +2416,8 @@ int j;
     BrWidth=pRenderEle2.scrollWidth;
     BrHeight=pRenderEle2.scrollHeight;
 
-	At=Win32.GetSystemMetrics(Win32.SM_CXVSCROLL);
-	HExtra=At*3/2;
+	ScrollWidth=Win32.GetSystemMetrics(Win32.SM_CXVSCROLL);
+	HExtra=ScrollWidth*3/2;
 	BrWidth+=HExtra;
 	k=Win32.GetSystemMetrics(Win32.SM_CXSCREEN);
     if(BrWidth>k) BrWidth=k;
@@ -2476,27 +2459,27 @@ int j;
 		FastMethod=false;
 
 	// sort sections to be in order
-	int MaxLoop;
-	int Acnt;
+	int next;
+	int sect;
 	for(j=0; j<TotalSects; j++)
-	{	for(MaxLoop=j+1; MaxLoop<TotalSects;MaxLoop++)
-		{	if(pSect[MaxLoop].y<pSect[j].y)
+	{	for(next=j+1; next<TotalSects;next++)
+		{	if(pSect[next].y<pSect[j].y)
 			{	ClsSect t;
 				t=pSect[j];
-				pSect[j]=pSect[MaxLoop];
-				pSect[MaxLoop]=t;
+				pSect[j]=pSect[next];
+				pSect[next]=t;
 			}
 		}
 	}
 
 	
 	PageCount=BandCount=0;
-	for(Acnt=0; Acnt<TotalSects; Acnt++)
+	for(sect=0; sect<TotalSects; sect++)
 	{	int ThisHght;
-		if(Acnt+1==TotalSects)
-			ThisHght=BrHeight-pSect[Acnt].y;
+		if(sect+1==TotalSects)
+			ThisHght=BrHeight-pSect[sect].y;
 		else
-			ThisHght=pSect[Acnt+1].y-pSect[Acnt].y;
+			ThisHght=pSect[sect+1].y-pSect[sect].y;
 
 		int bands=ThisHght/BandHeight;
 		if(ThisHght%BandHeight>0)
@@ -2506,9 +2489,9 @@ int j;
 			pages++;
 		BandCount+=bands;
 		PageCount+=pages;
-		pSect[Acnt].pages=pages;
-		pSect[Acnt].bands=bands;
-		pSect[Acnt].height=ThisHght;
+		pSect[sect].pages=pages;
+		pSect[sect].bands=bands;
+		pSect[sect].height=ThisHght;
 	}
 
 
@@ -2619,7 +2602,7 @@ internal bool GetElementData(string InFile)
 
 		width=pel.offsetWidth;	// never used
         height=pel.offsetHeight;
-        SSMSHTML.IHTMLStyle pStyle=(SSMSHTML.IHTMLStyle)pel.style;
+        SSMSHTML.IHTMLStyle pStyle=pel.style;
         if(pStyle==null)
             continue;            // thats ok need for span's
 
@@ -2720,7 +2703,7 @@ SSMSHTML.IHTMLElement2 GetRenderElement()
 
 
 #endregion
-#region MyRegion++
+#region File names
 internal string ResolveFileName(string InFile)	// works for win32 & 64
 {
 	string reslt="";
@@ -2783,7 +2766,7 @@ private bool GetPageRect(out Win32.RECT rect)
 internal bool InitVars()
 	{
         IntPtr hDC;
- 		hDC=Win32.GetDC((IntPtr)0);
+ 		hDC=Win32.GetDC(IntPtr.Zero);
         ScrResX=Win32.GetDeviceCaps(hDC, Win32.LOGPIXELSX);
         ScrResY=Win32.GetDeviceCaps(hDC, Win32.LOGPIXELSY);
         int nPhyScrResX=Win32.GetDeviceCaps(hDC, Win32.HORZSIZE);
@@ -2794,7 +2777,7 @@ internal bool InitVars()
         PhyScrResX=horzres* 25.4f/nPhyScrResX;
         PhyScrResY=vertres*25.4f/nPhyScrResY;
 
-		Win32.ReleaseDC((IntPtr)0, hDC);
+		Win32.ReleaseDC(IntPtr.Zero, hDC);
 		return(true);
 	}
 
@@ -3190,13 +3173,13 @@ internal const int  SM_CXSCREEN				=0,
 	} 
 
 	[DllImport("gdi32.dll", CharSet=CharSet.Unicode)]
-	internal static extern bool LPtoDP(IntPtr hDC, [In, Out] OP_POINT[] pt, int count);
+	internal static extern bool LPtoDP(IntPtr hDC, [In, Out] POINT[] pt, int count);
 	
 	
 	[DllImport("user32.dll", CharSet=CharSet.Unicode)]
 	internal static extern Int32 FillRect(IntPtr hDC, ref RECT rect, IntPtr  hBr);
 
-	internal struct OP_POINT
+	internal struct POINT
 	{	internal int x;
 		internal int y;
 	}
